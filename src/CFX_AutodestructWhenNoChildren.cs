@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class CFX_AutodestructWhenNoChildren : MonoBehaviour {
+
+	void Update () 
+	{
+		// Also fires on the first frame if the object starts with no children.
+		if (transform.childCount == 0)
+			Destroy(gameObject);
+	}
+}

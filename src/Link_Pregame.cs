@@ -1,0 +1,44 @@
+using UnityEngine;
+
+using UnityEngine.UI;
+
+public class Link_Pregame : MonoBehaviour {
+
+	public RectTransform proImg;
+
+	public Text proTxt;
+
+
+	public void  ShowInfo ( int theLevel ){
+
+		int lvl = theLevel;
+		proTxt.text = "LEVEL " + (lvl + 1);
+
+		int all = Link_LIB.puzzleLIB.Length ;
+		if(lvl < all){
+
+			// Full width is read from the bar itself, so it must still be full width when ShowInfo
+			// runs.
+			float max = proImg.sizeDelta.x ;
+			// Example: level 30 of 61 with a 200-wide bar gives about 98.4.
+			float new_width = lvl * max / all;
+			proImg.sizeDelta = new Vector2(new_width , proImg.sizeDelta.y );
+			
+		}else{
+
+			proTxt.text = "ALL LEVEL COMPLETED!";
+
+
+		}
+
+
+	}
+
+
+
+	void  Update() {
+
+		if(Input.GetKeyUp(KeyCode.Escape)) Application.LoadLevel(0);
+
+	}
+}

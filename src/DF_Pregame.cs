@@ -5,7 +5,7 @@ public class DF_Pregame : MonoBehaviour {
 	public RectTransform proImg;
 	public Text proTxt;
 	/// <summary>
-	/// The progress bar width is theLevel out of PS_LIB.fullSongName.Length, taken from the bar's
+	/// The progress bar width is theLevel out of DF_LIB.l1.Length, taken from the bar's
 	/// current width. For example, level 5 of 50 on a 400-wide bar gives 40.
 	/// </summary>
 	public void ShowInfo(int theLevel){
@@ -14,7 +14,7 @@ public class DF_Pregame : MonoBehaviour {
 		proTxt.text = "LEVEL " + (theIndex + 1).ToString ();
 
 		float maxSize = proImg.sizeDelta.x;
-		int fullLV = PS_LIB.fullSongName.Length;
+		int fullLV = DF_LIB.l1.Length;
 
 		if (theIndex < fullLV) {
 			float nextSize = theIndex * maxSize / fullLV;

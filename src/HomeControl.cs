@@ -71,5 +71,6 @@ public class HomeControl : MonoBehaviour {
 	}
 	public void pickNotAvai(){
 		_NotAvai.SetActive (true);
+		showingAlert = true;
 	}
 }

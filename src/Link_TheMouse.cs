@@ -196,13 +196,12 @@ public class Link_TheMouse : MonoBehaviour {
 	
 	/// <summary>
 	/// Returns true when the cell is a direct neighbour of the last linked cell; despite the name,
-	/// true means the step is allowed. Index distance alone is checked, so the last cell of one row
-	/// and the first of the next also differ by 1.
+	/// true means the step is allowed: one row up or down, or one column left or right in the same row.
 	/// </summary>
 	bool illegalConnect(int currentOrder) {
 		bool connectOK=false;
 		int distanceBetween=currentOrder-lastObject;
-		if (distanceBetween==1 || distanceBetween==(-1) || distanceBetween==gridnum || distanceBetween==(0-gridnum)) {
+		if (((distanceBetween==1 || distanceBetween==(-1)) && currentOrder/gridnum==lastObject/gridnum) || distanceBetween==gridnum || distanceBetween==(0-gridnum)) {
 			connectOK=true;
 		}
 		return connectOK;

@@ -78,10 +78,9 @@ public static class Scenes {
 		pregame.proImg = (RectTransform)control.pregame.transform.GetChild(1);
 		pregame.proTxt = control.pregame.transform.GetChild(2).GetComponent<Text>();
 		control.txtLvl = label("Level", control.gameui, "", 500);
-		with<CFX_AutodestructWhenNoChildren>("Burst", control._EndGame);
+		GameObject burst = with<CFX_AutodestructWhenNoChildren>("Burst", control._EndGame).gameObject;
 		for (int i = 0; i < 2; i++) {
-			with<ParticleSystem>("Spark" + i, control._EndGame.transform.GetChild(1).gameObject)
-				.gameObject.AddComponent<CFX_AutoDestructShuriken>();
+			with<ParticleSystem>("Spark" + i, burst).gameObject.AddComponent<CFX_AutoDestructShuriken>();
 		}
 		control._AMA = with<admobOnly>("Ads");
 

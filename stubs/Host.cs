@@ -49,7 +49,8 @@ namespace UnityEngine {
 
 		/// <summary>Destroys the scene's objects and builds the scene at index; its objects get OnEnable.</summary>
 		public static void LoadScene(int index) {
-			foreach (GameObject g in objects.ToArray()) kill(g);
+			// kill takes each root's children with it.
+			foreach (GameObject g in objects.Where(g => g.transform.parent is null).ToArray()) kill(g);
 			routines.Clear();
 			touching.Clear();
 			loaded = index;

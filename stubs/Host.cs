@@ -58,9 +58,7 @@ namespace UnityEngine {
 			loading = true;
 			scenes[index].build();
 			loading = false;
-			foreach (GameObject g in objects.ToArray()) {
-				if (g.activeInHierarchy) g.components.ForEach(c => c.enable());
-			}
+			foreach (GameObject g in objects.Where(g => g.transform.parent is null && g.activeSelf).ToArray()) enable(g);
 		}
 
 		/// <summary>Takes an object and its children out of the scene: a prefab, with no Start or Update.</summary>

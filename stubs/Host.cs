@@ -81,14 +81,14 @@ namespace UnityEngine {
 		public static void Frame() {
 			frame++;
 			now += Time.deltaTime;
-			foreach (MonoBehaviour b in live()) {
+			foreach (MonoBehaviour b in live<MonoBehaviour>()) {
 				if (!b.started && running(b)) {
 					b.started = true;
 					b.call("Start");
 				}
 			}
 			triggers();
-			foreach (MonoBehaviour b in live()) {
+			foreach (MonoBehaviour b in live<MonoBehaviour>()) {
 				if (b.started && running(b)) b.call("Update");
 			}
 			foreach (Routine r in routines.ToArray()) {
@@ -97,6 +97,7 @@ namespace UnityEngine {
 			foreach (Object o in doomed.ToArray()) {
 				if (o is GameObject g && !g.destroyed) {
 					g.transform.SetParent(null);
+					stop(g);
 					kill(g);
 				}
 			}
@@ -110,8 +111,9 @@ namespace UnityEngine {
 			}
 		}
 
-		static MonoBehaviour[] live() {
-			return objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToArray();
+		/// <summary>The components of that type on active objects.</summary>
+		static T[] live<T>() {
+			return objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToArray();
 		}
 
 		static bool running(MonoBehaviour b) {
@@ -122,7 +124,6 @@ namespace UnityEngine {
 			for (int i = 0; i < g.transform.childCount; i++) kill(g.transform.GetChild(i).gameObject);
 			g.destroyed = true;
 			g.components.ForEach(c => c.destroyed = true);
-			routines.RemoveAll(r => ReferenceEquals(r.owner.gameObject, g));
 			objects.Remove(g);
 		}
 
@@ -135,7 +136,7 @@ namespace UnityEngine {
 			}
 		}
 
-		/// <summary>Coroutines stop when their object is deactivated.</summary>
+		/// <summary>Coroutines stop when their object is deactivated or destroyed.</summary>
 		internal static void stop(GameObject g) {
 			routines.RemoveAll(r => ReferenceEquals(r.owner.gameObject, g));
 			for (int i = 0; i < g.transform.childCount; i++) stop(g.transform.GetChild(i).gameObject);
@@ -161,8 +162,7 @@ namespace UnityEngine {
 
 		/// <summary>Enabled boxes on active objects that begin to overlap send OnTriggerEnter2D to both objects.</summary>
 		static void triggers() {
-			BoxCollider2D[] boxes = objects.Where(g => g.activeInHierarchy)
-				.SelectMany(g => g.components.OfType<BoxCollider2D>()).Where(c => c.enabled).ToArray();
+			BoxCollider2D[] boxes = live<BoxCollider2D>().Where(c => c.enabled).ToArray();
 			var overlapping = new HashSet<(BoxCollider2D, BoxCollider2D)>();
 			for (int i = 0; i < boxes.Length; i++) {
 				for (int j = i + 1; j < boxes.Length; j++) {

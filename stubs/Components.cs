@@ -74,12 +74,24 @@ namespace UnityEngine {
 		public Texture2D texture { get; }
 		public string error { get; }
 
+		/// <summary>
+		/// Like Unity's WWW, only a failed connection leaves texture null: an HTTP error sets error and,
+		/// as any answer that is no image, gives an 8x8 question-mark texture.
+		/// </summary>
 		public WWW(string url) {
+			HttpResponseMessage response;
 			try {
-				ImageResult image = ImageResult.FromMemory(http.GetByteArrayAsync(url).Result);
-				texture = new Texture2D(image.Width, image.Height) { name = url.Substring(url.LastIndexOf('/') + 1) };
+				response = http.GetAsync(url).Result;
 			} catch (Exception e) {
 				error = e.GetBaseException().Message;
+				return;
+			}
+			if (!response.IsSuccessStatusCode) error = (int)response.StatusCode + " " + response.ReasonPhrase;
+			try {
+				ImageResult image = ImageResult.FromMemory(response.Content.ReadAsByteArrayAsync().Result);
+				texture = new Texture2D(image.Width, image.Height) { name = url.Substring(url.LastIndexOf('/') + 1) };
+			} catch (Exception) {
+				texture = new Texture2D(8, 8) { name = "?" };
 			}
 		}
 	}

@@ -67,9 +67,10 @@ public class DF_Buil : MonoBehaviour {
 		Sprite imgLoaded=null;
 		WWW ld=new WWW(theLink);
 		yield return ld;
-		if (ld.texture!=null) {
-			Rect rForAva=new Rect(0,0,ld.texture.width,ld.texture.height);
-			imgLoaded=Sprite.Create(ld.texture,rForAva,new Vector2(0.5f,0.5f));
+		Texture2D tex=ld.texture;
+		if (ld.error==null && tex!=null) {
+			Rect rForAva=new Rect(0,0,tex.width,tex.height);
+			imgLoaded=Sprite.Create(tex,rForAva,new Vector2(0.5f,0.5f));
 		}
 		thePT.GetComponent<DF_Photo>().hereYouResources(theLink,imgLoaded);
 	}

@@ -24,6 +24,7 @@ public class DF_Photo : MonoBehaviour {
 			myInfo.text = "error\ntap to reload";
 			showAllItem (false);
 		} else {
+			needReload = false;
 			myInfo.text = string.Empty;
 			GetComponent<Image> ().sprite = imgToShow;
 			showAllItem (true);
@@ -36,12 +37,14 @@ public class DF_Photo : MonoBehaviour {
 	/// </summary>
 	IEnumerator reloadTheImage(){
 		myInfo.text="loading";
+		needReload = false;
 		loader = new WWW(urlToLoad);
 		yield return loader;
+		Texture2D tex = loader.texture;
 
-		if (loader.error == null && loader.texture != null) {
-			var rect = new Rect(0,0,loader.texture.width,loader.texture.height);
-			imgToShow=Sprite.Create(loader.texture,rect,new Vector2(0.5f,0.5f));
+		if (loader.error == null && tex != null) {
+			var rect = new Rect(0,0,tex.width,tex.height);
+			imgToShow=Sprite.Create(tex,rect,new Vector2(0.5f,0.5f));
 
 			GetComponent<Image>().sprite=imgToShow;
 			myInfo.text = string.Empty;

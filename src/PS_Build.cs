@@ -90,11 +90,12 @@ public class PS_Build : MonoBehaviour {
 		Sprite imgLoaded=null;
 		WWW ld=new WWW(theLink);
 		yield return ld;
+		Texture2D tex=ld.texture;
 		// A failed download still calls hereYouResources, with a null sprite, so the photo shows
 		// its reload prompt.
-		if (ld.texture!=null) {
-			Rect rForAva=new Rect(0,0,ld.texture.width,ld.texture.height);
-			imgLoaded=Sprite.Create(ld.texture,rForAva,new Vector2(0.5f,0.5f));
+		if (ld.error==null && tex!=null) {
+			Rect rForAva=new Rect(0,0,tex.width,tex.height);
+			imgLoaded=Sprite.Create(tex,rForAva,new Vector2(0.5f,0.5f));
 		}
 		thePT.GetComponent<PS_Photo>().hereYouResources(theLink,imgLoaded);
 	}

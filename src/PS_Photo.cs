@@ -24,6 +24,7 @@ public class PS_Photo : MonoBehaviour {
         }
         else
         {
+            needReload = false;
             myInfo.text = string.Empty;
             GetComponent<Image>().sprite = imgToShow;
         }
@@ -31,11 +32,13 @@ public class PS_Photo : MonoBehaviour {
 
     IEnumerator reloadTheImage() {
 		myInfo.text="loading";
+		needReload=false;
 		WWW ld=new WWW(urlToLoad);
 		yield return ld;
-		if (ld.error==null && ld.texture!=null) {
-			Rect rForAva=new Rect(0,0,ld.texture.width,ld.texture.height);
-			imgToShow=Sprite.Create(ld.texture,rForAva,new Vector2(0.5f,0.5f));
+		Texture2D tex=ld.texture;
+		if (ld.error==null && tex!=null) {
+			Rect rForAva=new Rect(0,0,tex.width,tex.height);
+			imgToShow=Sprite.Create(tex,rForAva,new Vector2(0.5f,0.5f));
 			GetComponent<Image>().sprite=imgToShow;
 			myInfo.text=string.Empty;
 			needReload=false;

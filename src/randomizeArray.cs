@@ -15,7 +15,7 @@ public class randomizeArray : MonoBehaviour {
 	public int[] shuffleInt(int[] oriArray){
 		int[] returnValue=oriArray;
 		for(int i=returnValue.Length-1;i>0;i--){
-			int rnd=Random.Range(0,i);
+			int rnd=Random.Range(0,i+1);
 			int tempInt=returnValue[i];
 			returnValue[i]=returnValue[rnd];
 			returnValue[rnd]=tempInt;
@@ -26,7 +26,7 @@ public class randomizeArray : MonoBehaviour {
 	public string[] shuffleStringArray(string[] oriArray){
 		string[] returnValue=oriArray;
 		for(int i=returnValue.Length-1;i>0;i--){
-			int rnd=Random.Range(0,i);
+			int rnd=Random.Range(0,i+1);
 			string tempInt=returnValue[i];
 			returnValue[i]=returnValue[rnd];
 			returnValue[rnd]=tempInt;
@@ -47,7 +47,7 @@ public class randomizeArray : MonoBehaviour {
 	public ArrayList shuffleArrayList(ArrayList theArr){
 		ArrayList returnValue=theArr;
 		for(int i=returnValue.Count-1;i>0;i--){
-			int rnd=Random.Range(0,i);
+			int rnd=Random.Range(0,i+1);
 			int tempInt=(int)returnValue[i];
 			returnValue[i]=returnValue[rnd];
 			returnValue[rnd]=tempInt;

@@ -156,6 +156,14 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void AMissingPhotoOfASongShowsTheReloadPrompt() {
+		start("Game0_Progress=14", "Game1_Progress=5");
+		play("click HomeControl pickAGame 1", "click GameControl onFighting");
+		Assert.Equal("error\ntap to reload", shown("Photo0").Single().transform.GetChild(0).GetComponent<Text>().text);
+		Assert.Null(shown("Photo0").Single().GetComponent<Image>().sprite);
+	}
+
+	[Fact]
 	public void AWrongSongCanBeUndone() {
 		start("Game0_Progress=14");
 		play("click HomeControl pickAGame 1", "click GameControl onFighting");

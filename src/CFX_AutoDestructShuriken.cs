@@ -1,10 +1,6 @@
 using System.Collections;
 using UnityEngine;
 
-public sealed class MonoPInvokeCallbackAttribute : System.Attribute {
-	public MonoPInvokeCallbackAttribute(System.Type type) {}
-}
-
 [RequireComponent(typeof(ParticleSystem))]
 public class CFX_AutoDestructShuriken : MonoBehaviour
 {

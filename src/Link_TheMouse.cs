@@ -40,7 +40,7 @@ public class Link_TheMouse : MonoBehaviour {
 		//sound
 		sPlayer=new AudioSource[sounds.Length];
 		for (int j=0; j<sounds.Length; j++) {
-			sPlayer[j]=gameObject.AddComponent<AudioSource>() as AudioSource;
+			sPlayer[j]=gameObject.AddComponent<AudioSource>();
 			sPlayer[j].clip=sounds[j];
 			sPlayer[j].playOnAwake=false;
 		}
@@ -69,7 +69,7 @@ public class Link_TheMouse : MonoBehaviour {
 
 	void noteMouseDown(Vector2 mpp) {
 		this.GetComponent<Collider2D>().enabled=true;
-		pos=(Vector2)mpp;
+		pos=mpp;
 		this.transform.position=new Vector2(pos.x,pos.y);
 	}
 
@@ -107,7 +107,7 @@ public class Link_TheMouse : MonoBehaviour {
 			int order=orderInGrid(other.gameObject);
 			if (!imLinked[order]) {
 				//can link
-				bool connectOK=illegalConnect(order);
+				bool connectOK=legalConnect(order);
 				if (connectOK) {
 					// Cells of 90 or more count as empty path cells; a pair icon of another type
 					// is refused.
@@ -129,9 +129,9 @@ public class Link_TheMouse : MonoBehaviour {
 							Vector3 effPos=theBlocks[objOrder].transform.position;
 							effPos.z=-5f;//  xmm  vi bug overlay
 							//spawn a star
-							GameObject startOb=CFX_SpawnSystem.GetNextObject(linkEff,false);
-							startOb.transform.position=effPos;
-							startOb.SetActive(true);
+							GameObject starOb=CFX_SpawnSystem.GetNextObject(linkEff,false);
+							starOb.transform.position=effPos;
+							starOb.SetActive(true);
 						}
 						linkingObject.Clear();
 						noteMouseUp();
@@ -195,10 +195,10 @@ public class Link_TheMouse : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Returns true when the cell is a direct neighbour of the last linked cell; despite the name,
-	/// true means the step is allowed: one row up or down, or one column left or right in the same row.
+	/// Returns true when the cell is a direct neighbour of the last linked cell: one row up or down,
+	/// or one column left or right in the same row.
 	/// </summary>
-	bool illegalConnect(int currentOrder) {
+	bool legalConnect(int currentOrder) {
 		bool connectOK=false;
 		int distanceBetween=currentOrder-lastObject;
 		if (((distanceBetween==1 || distanceBetween==(-1)) && currentOrder/gridnum==lastObject/gridnum) || distanceBetween==gridnum || distanceBetween==(0-gridnum)) {

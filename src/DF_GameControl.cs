@@ -78,7 +78,6 @@ public class DF_GameControl : MonoBehaviour {
 	/// </summary>
 	IEnumerator youWin(){
 		if (level < DF_LIB.l1.Length) {
-			string proKey="Game2_Progress";
 			level += 1;
 			PlayerPrefs.SetInt (proKey, level);
 		}

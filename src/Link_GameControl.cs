@@ -89,12 +89,10 @@ public class Link_GameControl : MonoBehaviour {
 
 		if(level < Link_LIB.puzzleLIB.Length){
 
-			// Must match proKey, which Start reads.
-			string key = "Game0_Progress";
 			// After the last puzzle this becomes puzzleLIB.Length, which ShowInfo reports as all
 			// completed.
 			level++;
-			PlayerPrefs.SetInt(key, level);
+			PlayerPrefs.SetInt(proKey, level);
 
 		}
 

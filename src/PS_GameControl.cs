@@ -147,7 +147,6 @@ public class PS_GameControl : MonoBehaviour {
 		winInfo.text=prefix[Random.Range(0,prefix.Length)]+fullName;
 		//processprofile
 		if (level<PS_LIB.fullSongName.Length) {
-			string proKey="Game1_Progress";//update
 			// Progress moves on by one and is saved under the same key read in Start.
 			level++;
 			PlayerPrefs.SetInt(proKey,level);

@@ -9,15 +9,13 @@ public class DF_Pregame : MonoBehaviour {
 	/// current width. For example, level 5 of 50 on a 400-wide bar gives 40.
 	/// </summary>
 	public void ShowInfo(int theLevel){
-		int theIndex = theLevel;
-
-		proTxt.text = "LEVEL " + (theIndex + 1).ToString ();
+		proTxt.text = "LEVEL " + (theLevel + 1).ToString ();
 
 		float maxSize = proImg.sizeDelta.x;
 		int fullLV = DF_LIB.l1.Length;
 
-		if (theIndex < fullLV) {
-			float nextSize = theIndex * maxSize / fullLV;
+		if (theLevel < fullLV) {
+			float nextSize = theLevel * maxSize / fullLV;
 			proImg.sizeDelta = new Vector2 (nextSize, proImg.sizeDelta.y);
 		} else {
 			proTxt.text = "ALL LEVEL COMPLETED!";

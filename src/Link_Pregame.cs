@@ -11,17 +11,16 @@ public class Link_Pregame : MonoBehaviour {
 
 	public void  ShowInfo ( int theLevel ){
 
-		int lvl = theLevel;
-		proTxt.text = "LEVEL " + (lvl + 1);
+		proTxt.text = "LEVEL " + (theLevel + 1);
 
 		int all = Link_LIB.puzzleLIB.Length ;
-		if(lvl < all){
+		if(theLevel < all){
 
 			// Full width is read from the bar itself, so it must still be full width when ShowInfo
 			// runs.
 			float max = proImg.sizeDelta.x ;
 			// Example: level 30 of 61 with a 200-wide bar gives about 98.4.
-			float new_width = lvl * max / all;
+			float new_width = theLevel * max / all;
 			proImg.sizeDelta = new Vector2(new_width , proImg.sizeDelta.y );
 			
 		}else{

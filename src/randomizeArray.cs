@@ -13,25 +13,23 @@ public class randomizeArray : MonoBehaviour {
 	/// too.
 	/// </summary>
 	public int[] shuffleInt(int[] oriArray){
-		int[] returnValue=oriArray;
-		for(int i=returnValue.Length-1;i>0;i--){
+		for(int i=oriArray.Length-1;i>0;i--){
 			int rnd=Random.Range(0,i+1);
-			int tempInt=returnValue[i];
-			returnValue[i]=returnValue[rnd];
-			returnValue[rnd]=tempInt;
+			int tempInt=oriArray[i];
+			oriArray[i]=oriArray[rnd];
+			oriArray[rnd]=tempInt;
 		}
-		return returnValue;
+		return oriArray;
 	}
 
 	public string[] shuffleStringArray(string[] oriArray){
-		string[] returnValue=oriArray;
-		for(int i=returnValue.Length-1;i>0;i--){
+		for(int i=oriArray.Length-1;i>0;i--){
 			int rnd=Random.Range(0,i+1);
-			string tempInt=returnValue[i];
-			returnValue[i]=returnValue[rnd];
-			returnValue[rnd]=tempInt;
+			string tempString=oriArray[i];
+			oriArray[i]=oriArray[rnd];
+			oriArray[rnd]=tempString;
 		}
-		return returnValue;
+		return oriArray;
 	}
 
 	public ArrayList creatSimpleArrayListInt(int max){
@@ -45,13 +43,12 @@ public class randomizeArray : MonoBehaviour {
 	/// Every element must be a boxed int, or the cast throws InvalidCastException.
 	/// </summary>
 	public ArrayList shuffleArrayList(ArrayList theArr){
-		ArrayList returnValue=theArr;
-		for(int i=returnValue.Count-1;i>0;i--){
+		for(int i=theArr.Count-1;i>0;i--){
 			int rnd=Random.Range(0,i+1);
-			int tempInt=(int)returnValue[i];
-			returnValue[i]=returnValue[rnd];
-			returnValue[rnd]=tempInt;
+			int tempInt=(int)theArr[i];
+			theArr[i]=theArr[rnd];
+			theArr[rnd]=tempInt;
 		}
-		return returnValue;
+		return theArr;
 	}
 }

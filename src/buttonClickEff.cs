@@ -13,7 +13,7 @@ public class buttonClickEff : MonoBehaviour {
 	IEnumerator scaleEff(GameObject bt, float dura){
 		// The starting scale is copied before tweening, so the button shrinks back to where it
 		// began.
-		Vector3 ori = new Vector3 (bt.transform.localScale.x, bt.transform.localScale.y, bt.transform.localScale.z);
+		Vector3 ori = bt.transform.localScale;
 		Vector3 tg=new Vector3(ori.x*1.2f,ori.y*1.2f,ori.z);
 		float time1 = 0.6f * dura;
 		float time2 = 0.4f * dura;

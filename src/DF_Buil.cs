@@ -69,8 +69,8 @@ public class DF_Buil : MonoBehaviour {
 		yield return ld;
 		Texture2D tex=ld.texture;
 		if (ld.error==null && tex!=null) {
-			Rect rForAva=new Rect(0,0,tex.width,tex.height);
-			imgLoaded=Sprite.Create(tex,rForAva,new Vector2(0.5f,0.5f));
+			Rect rect=new Rect(0,0,tex.width,tex.height);
+			imgLoaded=Sprite.Create(tex,rect,new Vector2(0.5f,0.5f));
 		}
 		thePT.GetComponent<DF_Photo>().hereYouResources(theLink,imgLoaded);
 	}

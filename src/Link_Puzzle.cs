@@ -12,22 +12,22 @@ public class Link_Puzzle : MonoBehaviour {
 
 	public void SetUp (int lvl) {
 		//GridSize
-		int thisLvl=0;
+		int gridIndex=0;
 		// Grid size tier from level: below 8 uses grid 0, 8 to 27 grid 1, 28 to 47 grid 2, 48 and
 		// up grid 3; this index also picks the scale.
 		if (lvl>=8) {
-			thisLvl=1;
+			gridIndex=1;
 		} 
 		if (lvl>=28) {
-			thisLvl=2;
+			gridIndex=2;
 		}
 		if (lvl>=48) {
-			thisLvl=3;
+			gridIndex=3;
 		}
 		#region CreateBlock
-		oriGrid=gridIUse [thisLvl].myBlocks;
-		gControl.theGrid=gridIUse[thisLvl].gameObject;
-		Vector2 blockScale=new Vector2(scale[thisLvl],scale[thisLvl]);
+		oriGrid=gridIUse [gridIndex].myBlocks;
+		gControl.theGrid=gridIUse[gridIndex].gameObject;
+		Vector2 blockScale=new Vector2(scale[gridIndex],scale[gridIndex]);
 		//get all property
 		int[] blockType=new int[oriGrid.Length];
 		for (int i=0; i<oriGrid.Length; i++) {
@@ -45,18 +45,18 @@ public class Link_Puzzle : MonoBehaviour {
 			Vector3 pos1=oriGrid[order1].transform.position;
 			// z of -1 places the icon in front of the grid cell it sits on.
 			pos1.z=-1;
-			GameObject b1=(GameObject)Instantiate(idolPrefab,pos1,idolPrefab.transform.rotation);
+			GameObject b1=Instantiate(idolPrefab,pos1,idolPrefab.transform.rotation);
 			b1.transform.parent=this.transform;
-			b1.transform.localScale=(Vector3)blockScale;
+			b1.transform.localScale=blockScale;
 			b1.GetComponent<SpriteRenderer>().sprite=imgToUse[j];
 
 			int order2=aPuzzle[j*2+1];
 			blockType[order2]=j;
 			Vector3 pos2=oriGrid[order2].transform.position;
 			pos2.z=-1;
-			GameObject b2=(GameObject)Instantiate(idolPrefab,pos2,idolPrefab.transform.rotation);
+			GameObject b2=Instantiate(idolPrefab,pos2,idolPrefab.transform.rotation);
 			b2.transform.parent=this.transform;
-			b2.transform.localScale=(Vector3)blockScale;
+			b2.transform.localScale=blockScale;
 			b2.GetComponent<SpriteRenderer>().sprite=imgToUse[j];
 		
 		}

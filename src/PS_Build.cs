@@ -94,8 +94,8 @@ public class PS_Build : MonoBehaviour {
 		// A failed download still calls hereYouResources, with a null sprite, so the photo shows
 		// its reload prompt.
 		if (ld.error==null && tex!=null) {
-			Rect rForAva=new Rect(0,0,tex.width,tex.height);
-			imgLoaded=Sprite.Create(tex,rForAva,new Vector2(0.5f,0.5f));
+			Rect rect=new Rect(0,0,tex.width,tex.height);
+			imgLoaded=Sprite.Create(tex,rect,new Vector2(0.5f,0.5f));
 		}
 		thePT.GetComponent<PS_Photo>().hereYouResources(theLink,imgLoaded);
 	}
@@ -129,7 +129,7 @@ public class PS_Build : MonoBehaviour {
 			for (int w=0; w<theWords.Length; w++) {
 				for (int c=0; c<theWords[w].Length; c++) {
 					//setup cha here
-					var theCha =GameObject.Instantiate(prfCha,prfCha.transform.position,prfCha.transform.rotation) as GameObject;
+					var theCha =GameObject.Instantiate(prfCha,prfCha.transform.position,prfCha.transform.rotation);
 					theCha.transform.SetParent(theL.transform,false);
 					theCha.name=theWords[w].Substring(c,1);
 					theCha.GetComponent<PS_Cha>().gControl=gControl;
@@ -191,16 +191,16 @@ public class PS_Build : MonoBehaviour {
 			float chaPosX=0;
 			for (int l=0; l<iChaPerLine; l++) {
 
-				GameObject theL1=Instantiate(prfLetter);
-				theL1.transform.SetParent(theL.transform,false);
-				theL1.GetComponent<PS_Letter>().gControl=this.gControl;
+				GameObject theLetter=Instantiate(prfLetter);
+				theLetter.transform.SetParent(theL.transform,false);
+				theLetter.GetComponent<PS_Letter>().gControl=this.gControl;
 				//move in position
-				theL1.GetComponent<RectTransform>().sizeDelta=new Vector2(chaWid,chaWid); 
-				theL1.GetComponent<RectTransform>().anchoredPosition=new Vector2(chaPosX,0); //x ->
+				theLetter.GetComponent<RectTransform>().sizeDelta=new Vector2(chaWid,chaWid); 
+				theLetter.GetComponent<RectTransform>().anchoredPosition=new Vector2(chaPosX,0); //x ->
 				chaPosX+=chaWid*1.1f;
 
-				theLetters[letterCount]=theL1;
-				theL1.GetComponent<PS_Letter>().changeText(theLetterSrc[letterCount]);
+				theLetters[letterCount]=theLetter;
+				theLetter.GetComponent<PS_Letter>().changeText(theLetterSrc[letterCount]);
 				letterCount++;
 
 			}

@@ -90,8 +90,8 @@ public class PS_GameControl : MonoBehaviour {
 			playing=false;
 			//find a empty cha
 			for (int i=0; i<theChas.Length; i++) {
-				string chaBackIMGtxt=theChas[i].GetComponent<PS_Cha>().myCha.text;
-				if (chaBackIMGtxt==string.Empty) {
+				string chaTxt=theChas[i].GetComponent<PS_Cha>().myCha.text;
+				if (chaTxt==string.Empty) {
 					theChas[i].GetComponent<PS_Cha>().changeText(txt);
 					sPlayer.clip=sounds[0];
 					sPlayer.Play();

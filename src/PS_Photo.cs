@@ -37,8 +37,8 @@ public class PS_Photo : MonoBehaviour {
 		yield return ld;
 		Texture2D tex=ld.texture;
 		if (ld.error==null && tex!=null) {
-			Rect rForAva=new Rect(0,0,tex.width,tex.height);
-			imgToShow=Sprite.Create(tex,rForAva,new Vector2(0.5f,0.5f));
+			Rect rect=new Rect(0,0,tex.width,tex.height);
+			imgToShow=Sprite.Create(tex,rect,new Vector2(0.5f,0.5f));
 			GetComponent<Image>().sprite=imgToShow;
 			myInfo.text=string.Empty;
 			needReload=false;

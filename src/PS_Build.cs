@@ -20,7 +20,7 @@ public class PS_Build : MonoBehaviour {
 	//bien
 	private string fullNameFromLib;
 	private string nameOfSong;
-	private string nameWSpce;
+	private string nameWithoutSpace;
 	private float scrWid;
 	private float phoWid;
 	private float photoHei;
@@ -49,7 +49,7 @@ public class PS_Build : MonoBehaviour {
 			//if it end with a space, remove it
 			nameOfSong=nameOfSong.Substring(0,nameOfSong.Length-1);
 		}
-		nameWSpce=nameOfSong.Replace(" ",string.Empty);//no space
+		nameWithoutSpace=nameOfSong.Replace(" ",string.Empty);//no space
 		setupsongname();
 		//letter
 		setupLetter();
@@ -60,7 +60,7 @@ public class PS_Build : MonoBehaviour {
 
 		// Slots and letters both have one object per non-space character, so their counts match
 		// the answer length.
-		gControl.completeBuild(theChas,theLetters,nameWSpce);
+		gControl.completeBuild(theChas,theLetters,nameWithoutSpace);
 	}
 
 	//setup
@@ -101,7 +101,7 @@ public class PS_Build : MonoBehaviour {
 	}
 
 	void setupsongname() {
-		theChas=new GameObject[nameWSpce.Length];
+		theChas=new GameObject[nameWithoutSpace.Length];
 		int chaCount=0;
 		int chaPerLine=11;
 		// Width holds 11 characters per line with room for gaps, e.g. 950 px gives about 66.4 px
@@ -152,7 +152,7 @@ public class PS_Build : MonoBehaviour {
 	}
 
 	void setupLetter(){
-		theLetters=new GameObject[nameWSpce.Length];
+		theLetters=new GameObject[nameWithoutSpace.Length];
 		int letterCount=0;
 		int chaPerLine=7;
 		float chaWid=scrWid/(1.45f*chaPerLine);// the 1.45  is chaWid to height of row rate
@@ -168,7 +168,7 @@ public class PS_Build : MonoBehaviour {
 		layOut=rdma.shuffleInt(layOut);
 		string[] theLetterSrc=new string[theLetters.Length];
 		for (int i=0; i<theLetterSrc.Length; i++) {
-			theLetterSrc[i]=nameWSpce.Substring(layOut[i],1);
+			theLetterSrc[i]=nameWithoutSpace.Substring(layOut[i],1);
 		}
 		for (int i=0; i<rowNum; i++) {
 			//setup line
